@@ -1,0 +1,11 @@
+namespace GARTENIA.Interop.Licence
+{
+    /// <summary>
+    /// Implicit values 0 and 1 must match the server.
+    /// </summary>
+    public enum tagLicenceTypes
+    {
+        Standard,
+        Client
+    }
+}
