@@ -30,6 +30,7 @@ namespace GARTENIA.Interop.Licence
         public virtual extern void ReleaseLicence();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
         public virtual extern void ReRequest();
+        public virtual extern event _IDAKOLicenceEvents_InvalidLicenceEventHandler InvalidLicence;
     }
 
     /// <summary>

@@ -1,9 +1,14 @@
 namespace GARTENIA.Interop.Licence
 {
+    using System.Runtime.InteropServices;
+
     /// <summary>
-    /// Holds no members, so no event can be attached through this interface as written.
+    /// Through ComEventInterface the runtime creates _IDAKOLicenceEvents_EventProvider for a
+    /// licence's COM object and hands it each InvalidLicence handler.
     /// </summary>
+    [ComEventInterface(typeof(_IDAKOLicenceEvents), typeof(_IDAKOLicenceEvents_EventProvider))]
     public interface _IDAKOLicenceEvents_Event
     {
+        event _IDAKOLicenceEvents_InvalidLicenceEventHandler InvalidLicence;
     }
 }

@@ -4,6 +4,18 @@ namespace GARTENIA.Interop.Licence
 
     internal sealed partial class _IDAKOLicenceEvents_EventProvider
     {
+        event _IDAKOLicenceEvents_InvalidLicenceEventHandler _IDAKOLicenceEvents_Event.InvalidLicence
+        {
+            add
+            {
+                this.add_InvalidLicence(value);
+            }
+            remove
+            {
+                this.remove_InvalidLicence(value);
+            }
+        }
+
         /// <summary>
         /// Called by Dispose: unadvises every sink still attached by its cookie, then releases the
         /// connection point; does nothing when no connection point was found.
