@@ -17,7 +17,7 @@ namespace GARTENIA.Interop.Licence
     /// ComSourceInterfaces names the event interface by full type name; renaming or moving
     /// _IDAKOLicenceEvents breaks event hookup.
     /// </summary>
-    [ComImport, Guid("c0d2bc09-59de-4688-968b-38cc9a8718ac"), ClassInterface((short) 0), ComSourceInterfaces("GARTENIA.Interop.Licence._IDAKOLicenceEvents\0\0")]
+    [ComImport, Guid("c0d2bc09-59de-4688-968b-38cc9a8718ac"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("GARTENIA.Interop.Licence._IDAKOLicenceEvents\0\0")]
     public class GARTENIALicenceClass : IDAKOLicence, GARTENIALicence, _IDAKOLicenceEvents_Event
     {
         /// <summary>
@@ -42,7 +42,7 @@ namespace GARTENIA.Interop.Licence
     {
     }
 
-    [ComImport, Guid("5cedb20f-162d-472a-9c57-fb43997b81a5"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("5cedb20f-162d-472a-9c57-fb43997b81a5"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class LicenceDistributerClass : ILicenceDistributer, LicenceDistributer
     {
         /// <summary>

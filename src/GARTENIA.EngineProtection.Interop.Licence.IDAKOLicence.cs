@@ -7,7 +7,7 @@ namespace GARTENIA.Interop.Licence
     /// <summary>
     /// Method DispIds start at 2 and must match the server's type library.
     /// </summary>
-    [ComImport, Guid("cc260f76-c3a3-4a7f-85fa-ca3f7acdb138"), TypeLibType((short) 4160)]
+    [ComImport, Guid("cc260f76-c3a3-4a7f-85fa-ca3f7acdb138"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IDAKOLicence
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]

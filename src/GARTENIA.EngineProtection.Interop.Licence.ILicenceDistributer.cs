@@ -4,7 +4,7 @@ namespace GARTENIA.Interop.Licence
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, TypeLibType((short) 4160), Guid("695a1611-e7df-4c5c-b53b-e34e9ea28c5b")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("695a1611-e7df-4c5c-b53b-e34e9ea28c5b")]
     public interface ILicenceDistributer
     {
         /// <summary>
