@@ -11,10 +11,8 @@ namespace GARTENIA.Interop.Licence
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid tmp = new System.Guid(new byte[] { 0x69, 0xa5, 0xde, 0xc9, 0xad, 0x9f, 0xc7, 0x44, 0x8d, 0xbe, 0xf6, 0x28, 0xce, 0xa6, 0x36, 0x9f });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            System.Guid eventsInterfaceId = typeof(global::GARTENIA.Interop.Licence._IDAKOLicenceEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
     
@@ -30,11 +28,9 @@ namespace GARTENIA.Interop.Licence
                 
                 // create an event sink for this connection point
                 GARTENIA.Interop.Licence._IDAKOLicenceEvents_SinkHelper helper = new GARTENIA.Interop.Licence._IDAKOLicenceEvents_SinkHelper();
-                int cookie = 0;
                 // Each handler gets its own sink and Advise cookie, which is kept so Unadvise
                 // detaches only this sink.
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_InvalidLicenceDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
